@@ -19,6 +19,8 @@ public class DisplayModuleAttribute : Attribute{};
 [DisplayModule()]
 public partial class Display
 {
+public static tLBuffer LB;
+
 public static void Initialize()
 {
 
@@ -51,6 +53,8 @@ if (object.ReferenceEquals(LB, null)) LB = new tLBuffer();
 
 public sealed partial class tLBuffer : IEnumerable, IEnumerable<int>
 {
+public int[] NullBasedArray;
+
 private void Initialize()
 {
 }
@@ -114,7 +118,10 @@ public static System.IntPtr ptr;
 
 public static void Configure()
 {
-
+ptr = System.Runtime.InteropServices.GCHandle.Alloc(Display.Display.LB.NullBasedArray, System.Runtime.InteropServices.GCHandleType.Pinned).AddrOfPinnedObject();
+Bitmap = new System.Drawing.Bitmap(900, 600, 900 * 4, System.Drawing.Imaging.PixelFormat.Format32bppRgb, ptr);
+Graphics = GraphABC_implementation______.GraphABC_implementation______.MainForm.CreateGraphics();
+Graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
 }
 }
 }

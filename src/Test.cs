@@ -49,6 +49,12 @@ BGL_implementation______.BGL_implementation______.ResetCanvas();
 };}
 		}
 
+	public static void Main()
+	{
+		EnsureInitialized();
+		RunLineBenchmark();
+	}
+
 	public static void Cleanup()
 	{
 	}
