@@ -119,7 +119,7 @@ public static System.IntPtr ptr;
 public static void Configure()
 {
 ptr = System.Runtime.InteropServices.GCHandle.Alloc(Display.Display.LB.NullBasedArray, System.Runtime.InteropServices.GCHandleType.Pinned).AddrOfPinnedObject();
-Bitmap = new System.Drawing.Bitmap(900, 600, 900 * 4, System.Drawing.Imaging.PixelFormat.Format32bppRgb, ptr);
+Bitmap = new System.Drawing.Bitmap(BGL.Plotter.SizeX, BGL.Plotter.SizeY, BGL.Plotter.SizeX * 4, System.Drawing.Imaging.PixelFormat.Format32bppRgb, ptr);
 Graphics = GraphABC_implementation______.GraphABC_implementation______.MainForm.CreateGraphics();
 Graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
 }

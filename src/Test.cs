@@ -25,7 +25,7 @@ StartTime = PABCSystem.PABCSystem.Milliseconds();
 for (LineIndex = 1; LineIndex <= 1000000; LineIndex++)
 	{
 	BGL.Plotter.SetColor(PABCSystem.PABCSystem.Random(256 * 256 * 256));
-	BGL.Plotter.Line(PABCSystem.PABCSystem.Random(900), PABCSystem.PABCSystem.Random(600), PABCSystem.PABCSystem.Random(900), PABCSystem.PABCSystem.Random(600));
+	BGL.Plotter.Line(PABCSystem.PABCSystem.Random(BGL.Plotter.SizeX), PABCSystem.PABCSystem.Random(BGL.Plotter.SizeY), PABCSystem.PABCSystem.Random(BGL.Plotter.SizeX), PABCSystem.PABCSystem.Random(BGL.Plotter.SizeY));
 	
 	}
 	
