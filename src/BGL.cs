@@ -114,7 +114,7 @@ else
 public static void PutPixel(int x, int y, int C)
 {
 // Операции с массивом LB
-Display.Display.LB.NullBasedArray[SizeX * y + x - 0] = C;
+Display.Display.LB.NullBasedArray[SizeX * y + x] = C;
 }
 
 // функция Draw 

@@ -42,7 +42,7 @@ Display_implementation______.Display_implementation______.Graphics.DrawImage(Dis
 public static void FillLB(int start, int count, int value)
 {
 for(int i = start; i <= start + count - 1; i++)
-LB.NullBasedArray[i - 0] = value;
+LB.NullBasedArray[i] = value;
 }
 
 static Display()
