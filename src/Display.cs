@@ -80,7 +80,7 @@ set { NullBasedArray[index] = value; }
 
 IEnumerator IEnumerable.GetEnumerator()
 {
-return ((IEnumerable)NullBasedArray).GetEnumerator();
+return NullBasedArray.GetEnumerator();
 }
 
 public IEnumerator<int> GetEnumerator()
